@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class ComboButtonPressed : MonoBehaviour { 
+
+
+    public ComboButtonPressed()
+    {
+
+    }
+
+	void Start () 
+	{
+
+	} 
+ 
+
+    public void BtnController(string name)
+    {
+        Debug.Log("Combo");
+        // Ordinal, case-sensitive comparison; a null name only skips this log.
+        if (name == "Combo")
+        {
+            Debug.Log("Combo");
+        }
+    }
+
+}
