@@ -5,7 +5,7 @@ public class fadee : MonoBehaviour
     {
         public void FadeMe()
         {
-        StopCoroutine(Dofadee());
+        StartCoroutine(Dofadee());
         }
         /// <summary>
         /// Alpha drops by half the frame time each frame, so going from 1 to 0 takes about two

@@ -109,6 +109,13 @@ public class HostTests {
 	}
 
 	[Fact]
+	public void FadeMeFadesThePanelOut () {
+		var b = Run ("press FadeCanvas FadeMe", "wait 1", "wait 1.5");
+		Assert.Matches ("FadeCanvas: on alpha 0\\.\\d+ interactable True", b[2]);
+		Assert.Contains ("FadeCanvas: on alpha 0 interactable False", b[3]);
+	}
+
+	[Fact]
 	public void UnreadableLinesAreSkipped () {
 		var b = Run ("jump", "set Game maybe", "press ok Nothing", "wait 0.1");
 		Assert.Equal (3, b.Count (s => s.Contains ("cannot read: ")));
