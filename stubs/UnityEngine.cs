@@ -59,7 +59,7 @@ namespace UnityEngine {
 			var enabling = value && !activeSelf;
 			activeSelf = value;
 			if (enabling)
-				foreach (var b in components.OfType<MonoBehaviour> ().Where (b => b.enabled).ToList ()) Player.Send (b, "OnEnable");
+				foreach (var b in components.OfType<MonoBehaviour> ().Where (b => b.enabled)) Player.Send (b, "OnEnable");
 		}
 
 		public T GetComponent<T> () => components.OfType<T> ().FirstOrDefault ();
