@@ -21,7 +21,7 @@ public class cyvivan : MonoBehaviour {
 
 		// The panel is switched on every frame, before the tag check runs.
 		fadepanel.SetActive (true);
-		if (garvivan.activeInHierarchy)
+		if (garvivan && garvivan.activeInHierarchy)
 		{
 			fadepanel.SetActive (true);
 			Debug.Log ("qwe");

@@ -38,6 +38,10 @@ public class garvivan : MonoBehaviour {
 				imagejoan.SetActive(true);
 				imagefantasy.SetActive(false);
 				Imageflash.SetActive(false);
+				Imagerobot.SetActive(false);
+				Imagehulk.SetActive(false);
+				Imagespier_man.SetActive(false);
+				wonder_woman.SetActive(false);
 				
 				
 				
@@ -45,6 +49,10 @@ public class garvivan : MonoBehaviour {
 				imagefantasy.SetActive(true);
 				imagejoan.SetActive(false);
 				Imageflash.SetActive(false);
+				Imagerobot.SetActive(false);
+				Imagehulk.SetActive(false);
+				Imagespier_man.SetActive(false);
+				wonder_woman.SetActive(false);
 
 				}
 //SECOND BUTTON FLAHS
@@ -52,11 +60,18 @@ public class garvivan : MonoBehaviour {
 				imagefantasy.SetActive(false);
 				imagejoan.SetActive(false);
 				Imageflash.SetActive(true);
+				Imagerobot.SetActive(false);
+				Imagehulk.SetActive(false);
+				Imagespier_man.SetActive(false);
+				wonder_woman.SetActive(false);
 				
 				} else if (hit.collider.tag == "Button_Character_3") {
 					imagefantasy.SetActive(false);
 					imagejoan.SetActive(false);
 					Imageflash.SetActive(false);
+					Imagehulk.SetActive(false);
+					Imagespier_man.SetActive(false);
+					wonder_woman.SetActive(false);
 					Imagerobot.SetActive(true);
 					
 				}
@@ -65,6 +80,9 @@ public class garvivan : MonoBehaviour {
 					imagefantasy.SetActive(false);
 					imagejoan.SetActive(false);
 					Imageflash.SetActive(false);
+					Imagerobot.SetActive(false);
+					Imagespier_man.SetActive(false);
+					wonder_woman.SetActive(false);
 				Imagehulk.SetActive(true);
 					
 				} else if (hit.collider.tag == "Button_Character_5") {
@@ -73,6 +91,7 @@ public class garvivan : MonoBehaviour {
 					Imageflash.SetActive(false);
 					Imagerobot.SetActive(false);
 					Imagehulk.SetActive(false);
+					wonder_woman.SetActive(false);
 				Imagespier_man.SetActive(true);
 					
 				}
@@ -84,6 +103,9 @@ public class garvivan : MonoBehaviour {
 					imagejoan.SetActive(false);
 					Imageflash.SetActive(false);
 				Imagehulk.SetActive(false);
+				Imagerobot.SetActive(false);
+				Imagespier_man.SetActive(false);
+				wonder_woman.SetActive(false);
 					
 				} else if (hit.collider.tag == "Button_Character_7") { //last button
 					imagefantasy.SetActive(false);

@@ -21,11 +21,13 @@ public class HostTests {
 
 	[Fact]
 	public void CharacterButtonShowsItsPortrait () {
-		var b = Run ("click 50 500", "click 350 50");
+		var b = Run ("click 50 500", "click 350 50", "click 450 50", "click 50 50");
 		Assert.Contains ("Imagerobot: off", b[1]);
 		Assert.DoesNotContain ("Exception", b[1]);
 		foreach (var s in new[] { "Imagerobot: on", "imagejoan: off", "imagefantasy: off", "Imageflash: off" })
 			Assert.Contains (s, b[2]);
+		Assert.Contains ("Imagerobot: off", b[3]);
+		Assert.Contains ("Imagehulk: off", b[4]);
 	}
 
 	[Fact]
@@ -69,7 +71,11 @@ public class HostTests {
 	}
 
 	[Fact]
-	public void FadePanelComesBackOn () => Assert.Contains ("FadePanel: on", Run ("set FadePanel off")[1]);
+	public void FadePanelComesBackOn () {
+		var b = Run ("set FadePanel off", "set FadeTarget off");
+		Assert.Contains ("FadePanel: on", b[1]);
+		Assert.DoesNotContain ("Exception", b[2]);
+	}
 
 	[Fact]
 	public void MeshesAreHidden () {
