@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using UnityEngine;
 using UnityEngine.UI;
 using SgLib;
 
