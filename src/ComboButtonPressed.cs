@@ -3,11 +3,6 @@ using UnityEngine;
 public class ComboButtonPressed : MonoBehaviour { 
 
 
-    public ComboButtonPressed()
-    {
-
-    }
-
 	void Start () 
 	{
 
