@@ -6,7 +6,7 @@ public class myTimer : MonoBehaviour {
 
 		private float mycoolTimer;
 		public Text timerText;
-		private bool timerisACtive = true;
+		private bool timerIsActive = true;
 		public GameObject image;
 		public GameObject EnemyLevel;
 		public int ak;
@@ -40,7 +40,7 @@ public class myTimer : MonoBehaviour {
 		
 		// Update is called once per frame
 		void Update () {
-				if (timerisACtive) {
+				if (timerIsActive) {
 						mycoolTimer -= Time.deltaTime;
 						// The format f10 shows ten decimal places.
 						timerText.text = mycoolTimer.ToString ("f10");
@@ -50,7 +50,7 @@ public class myTimer : MonoBehaviour {
 						// objects after about 9 seconds.
 						if (mycoolTimer <= 1f) {
 								mycoolTimer = 0;
-								timerisACtive = false;
+								timerIsActive = false;
 								image.SetActive (false);
 						EnemyLevel.SetActive (true);
 						
